@@ -1,0 +1,13 @@
+namespace AbUpdater.Model.Enums
+{
+	public enum PhaseEnum {
+		CONNECT,
+		DOWNLOAD,
+		UPDATE,
+		READY_SUCCESS_NOTHING_FOUND,
+		READY_SUCCESS_MINOR,
+		READY_SUCCESS_MAJOR,
+		READY_SUCCESS_MAJOR_WEBSITE,
+		READY_FAILURE
+	};
+}
