@@ -14,14 +14,12 @@ namespace DllToActivate
         [MethodImpl(MethodImplOptions.NoInlining)] 
         public static void Hello()
         {
-            throw new ApplicationException();
+            MessageBox.Show("Hello", "Sample");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)] 
         public Sample()
         {
-            // Always throws, so no instance can be constructed as shown.
-            throw new ApplicationException();
         }
     }
 }

@@ -1,13 +1,4 @@
 using System;
-using AbLogic.AbCoreLogic;
-using AbKernel;
-using AbKernel.AbBDD.Clauses;
-using AbRH.CCN.AbLogic;
-using AbKernel.Init.SysVar;
-using AbKernel.AbBDD;
-using AbKernel.AbLogic;
-using AbKernel.Init;
-using AbKernel.Init.Versioning;
 
 namespace AbCoreOutput
 {

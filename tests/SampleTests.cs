@@ -1,0 +1,13 @@
+using Xunit;
+
+namespace Tests
+{
+    public class SampleTests
+    {
+        [Fact]
+        public void SampleIsBuilt()
+        {
+            Assert.NotNull(new DllToActivate.Sample());
+        }
+    }
+}
