@@ -11,4 +11,6 @@ done
 dotnet build TelmeRel.slnx -c Release -nologo -v q
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48 2>/dev/null || ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net4*/ | tail -1)
 export MONO_IOMAP=all
+# The tests keep their settings files in a folder of their own.
+export XDG_CONFIG_HOME=$(mktemp -d)
 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner/xunit.console.exe" "$out/TelmeRel.Tests.dll" -parallel none -noshadow "$@"
