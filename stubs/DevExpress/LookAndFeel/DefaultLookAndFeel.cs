@@ -1,0 +1,15 @@
+/*
+ * Stand-in for the DevExpress application skin component: the forms keep the Windows Forms look.
+ */
+using System.ComponentModel;
+
+namespace DevExpress.LookAndFeel
+{
+    public class DefaultLookAndFeel : Component
+    {
+        public DefaultLookAndFeel(IContainer container)
+        {
+            container.Add(this);
+        }
+    }
+}
