@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 
 using AbSettingsKeeper;
 using AbCommons;
@@ -16,72 +17,86 @@ namespace TelmeRelEnvironment {
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private ApplicationSettings() {
-            // Construction always throws ApplicationException, so no settings object can be
-            // created.
-            throw new ApplicationException();
         }
 
         public static ApplicationSettings Instance {
             [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { throw new ApplicationException(); }
+            get { return appSettings ?? (appSettings = new ApplicationSettings()); }
         }
 
         /// <summary>
-        /// Static, so it can be read without Instance, but it throws ApplicationException like
-        /// every other member.
+        /// Static, so it can be read without Instance: the program's settings file, kept by
+        /// Constants.ManagerType.
         /// </summary>
         public static SettingsKeeper SettingsKeeper {
             [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { throw new ApplicationException(); }
+            get { return settingsKeeper ?? (settingsKeeper = new SettingsKeeper(Constants.ApplicationKeyName, Constants.ManagerType)); }
         }
         
         private DataTable soundFilesInstance;
 
         /// <summary>
-        /// Flag paired with InitializeSounds and soundFilesInstance; nothing shown here sets it.
+        /// Flag paired with InitializeSounds and soundFilesInstance; set once the table is filled.
         /// </summary>
         private bool initializedSounds;
 
+        /// <summary>
+        /// Fills the sound table from the wav files of the Sounds folder beside the program:
+        /// id (1, 2, ... in name order), name (the file name) and priority (0, a plain sound).
+        /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeSounds() {
-            throw new ApplicationException();
+            soundFilesInstance = new DataTable("Sounds");
+            soundFilesInstance.Columns.Add("id", typeof(int));
+            soundFilesInstance.Columns.Add("name", typeof(string));
+            soundFilesInstance.Columns.Add("priority", typeof(int));
+            string folder = Path.Combine(Path.GetDirectoryName(typeof(ApplicationSettings).Assembly.Location), "Sounds");
+            string[] files = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.wav") : new string[0];
+            Array.Sort(files, StringComparer.Ordinal);
+            foreach (string file in files)
+                soundFilesInstance.Rows.Add(soundFilesInstance.Rows.Count + 1, Path.GetFileName(file), 0);
+            initializedSounds = true;
         }
 
         /// <summary>
-        /// Both accessors throw ApplicationException, so the sound can be neither read nor stored.
+        /// The name of the chosen sound, stored under Constants.SoundKey; empty until one is chosen.
         /// </summary>
         public string ChoosenSound {
             [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { throw new ApplicationException(); }
+            get { return SettingsKeeper.GetValue(Constants.SoundKey, ""); }
             [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set { throw new ApplicationException(); }
+            set { SettingsKeeper.Set(Constants.SoundKey, value); }
         }
 
         /// <summary>
-        /// Both accessors throw ApplicationException, so the message can be neither read nor
-        /// stored.
+        /// The reminder text of a scheduled alarm, stored under Constants.ScheduledTextMessageKey;
+        /// empty until one is set.
         /// </summary>
         public string ScheduledTextMessage {
             [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { throw new ApplicationException(); }
+            get { return SettingsKeeper.GetValue(Constants.ScheduledTextMessageKey, ""); }
             [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set { throw new ApplicationException(); }
+            set { SettingsKeeper.Set(Constants.ScheduledTextMessageKey, value); }
         }
 
         /// <summary>
-        /// Throws ApplicationException, so callers never receive a table, not even an empty one.
+        /// The sound table (columns id, name, priority), filled on first use.
         /// </summary>
         public DataTable SoundFiles {
             [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { throw new ApplicationException(); }
+            get {
+                if (!initializedSounds)
+                    InitializeSounds();
+                return soundFilesInstance;
+            }
         }
     }
 }

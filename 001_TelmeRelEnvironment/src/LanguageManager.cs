@@ -10,73 +10,75 @@ namespace TelmeRelEnvironment {
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private LanguageManager()  {
-            // Construction always throws ApplicationException, so no instance can be created here.
-            throw new ApplicationException();
+            // Starts in English, the language whose texts ship with every part.
+            aft = new AbFlexTrans.AbFlexTrans();
+            CurrentLanguageName = "en";
         }
 
         /// <summary>
-        /// Every member of this class throws ApplicationException when called, so callers get no
-        /// value back from any of them.
+        /// The one instance, made on first use.
         /// </summary>
         public static LanguageManager Instance {
             [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { throw new ApplicationException(); }
+            get { return languageManager ?? (languageManager = new LanguageManager()); }
         }
 
         private AbFlexTrans.AbFlexTrans aft;
         public AbFlexTrans.AbFlexTrans Aft {
             [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { throw new ApplicationException(); }
+            get { return aft; }
         }
 
         private AbFlexTrans.LanguageInfo language;
         public AbFlexTrans.LanguageInfo Language {
             [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { throw new ApplicationException(); }
+            get { return language; }
         }
 
         private static LanguageManager languageManager;
 
         /// <summary>
-        /// Throws ApplicationException instead of returning a list, so no caller receives an empty
-        /// or null list.
+        /// Every language whose texts ship beside the program.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.Collections.Generic.List<AbFlexTrans.LanguageInfo> GetSupportedLanguages() {
-            throw new ApplicationException();
+            return aft.GetLanguages();
         }
 
         private string currentLanguageName;
         /// <summary>
-        /// Both the getter and the setter throw ApplicationException, so the name can be neither
-        /// read nor changed.
+        /// The name of the current language; setting it loads that language's texts into Language.
         /// </summary>
         public string CurrentLanguageName {
             [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { throw new ApplicationException(); }
+            get { return currentLanguageName; }
             [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set { throw new ApplicationException(); }
+            set {
+                language = aft.GetLanguage(value);
+                currentLanguageName = value;
+            }
         }
 
         /// <summary>
-        /// Throws ApplicationException whatever the key, so defaultValue is never returned.
+        /// The current language's text of the key, or defaultValue where it has none.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string GetTranslation(string key, string defaultValue) {
-            throw new ApplicationException();
+            string text;
+            return language.Strings.TryGetValue(key, out text) ? text : defaultValue;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string GetTranslation(string key) {
-            throw new ApplicationException();
+            return language.getString(key);
         }
     }
 }

@@ -5,11 +5,11 @@ namespace TelmeRelEnvironment.Properties {
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "9.0.0.0")]
     internal sealed class Settings : global::System.Configuration.ApplicationSettingsBase {
-        private static Settings defaultInstance;
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
         
         public static Settings Default {
             get {
-                throw new ApplicationException();
+                return defaultInstance;
             }
         }
     }
