@@ -75,5 +75,13 @@ namespace TelmeRel.dataBindings
 
             return 5;
         }
+
+        /// <summary>
+        /// The name, which the combo box shows and hands back to GetTime.
+        /// </summary>
+        public override string ToString()
+        {
+            return Name;
+        }
     }
 }

@@ -40,7 +40,7 @@ namespace TelmeRel.dataBindings
                             new Pizza(AbCommons.strings.ResString.ComboSixMinute, 360),
                             new Pizza(AbCommons.strings.ResString.ComboSevenMinute, 420),
                             new Pizza(AbCommons.strings.ResString.ComboEightMinute, 480),
-                            new Pizza(AbCommons.strings.ResString.ComboSevenMinute, 540),
+                            new Pizza(AbCommons.strings.ResString.ComboNineMinute, 540),
                             new Pizza(AbCommons.strings.ResString.ComboTenMinute, 600),
                             new Pizza(AbCommons.strings.ResString.ComboElevenMinute, 660),
                             new Pizza(AbCommons.strings.ResString.ComboTwelveMinute, 720),
@@ -77,6 +77,14 @@ namespace TelmeRel.dataBindings
             }
 
             return 5;
+        }
+
+        /// <summary>
+        /// The name, which the combo box shows and hands back to GetTime.
+        /// </summary>
+        public override string ToString()
+        {
+            return Name;
         }
     }
 }
