@@ -2,15 +2,11 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DevExpress.XtraEditors.ViewInfo;
-using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTab;
 using DevExpress.XtraScheduler;
-using DevExpress.XtraScheduler.Storage;
 using DevExpress.XtraScheduler.UI;
-using DevExpress.XtraScheduler.Native;
 using DevExpress.Utils;
 using System.Data;
 using System.Resources;
@@ -21,6 +17,7 @@ using AbFlexTrans;
 using log4net;
 using TaskScheduler;
 using AbSettingsKeeper;
+using AbScheduler.Helper;
 
 
 namespace AbScheduler
@@ -56,7 +53,7 @@ namespace AbScheduler
         /// page is shown, and passed to whichever recurrence control is active.
         /// </summary>
         RecurrenceInfo rinfo;
-        Appointment appointment;
+        Appointment appointment = new Appointment(AppointmentType.Pattern);
         Appointment patternCopy;
 
         AppointmentFormController controller;
@@ -522,6 +519,9 @@ namespace AbScheduler
             // Compared by page Name, so renaming tab pages in the designer breaks these branches.
             if (e.Page.Name == "tabTimeplan2")
             {
+                // The appointment takes the time chosen on the page before and goes into the storage.
+                this.BuildAppointment();
+                this.AddAppointment();
                 if (this.radioGroupTimeplan.SelectedIndex == 0)
                 {
                     this.setCurrentRecurrenceControl(RecurrenceControlEnum.Daily);
@@ -551,9 +551,9 @@ namespace AbScheduler
             {
                 try
                 {
-                    // Rebinds the daily control before taking the recurrence so the finish page
-                    // shows a consistent pattern text.
-                    this.setCurrentRecurrenceControl(RecurrenceControlEnum.Daily);
+                    // Rebinds the control of the chosen pattern before taking the recurrence so the
+                    // finish page shows the pattern that was written.
+                    this.setCurrentRecurrenceControl((RecurrenceControlEnum)Math.Max(0, this.radioGroupTimeplan.SelectedIndex));
                     RecurrenceInfo rinfo = this.appointment.RecurrenceInfo;
 
                     // A separate Pattern appointment copies status, times and recurrence, so later
