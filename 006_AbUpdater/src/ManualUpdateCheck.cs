@@ -177,7 +177,12 @@ namespace AbUpdater
 				return null;
 			}
 
-			System.Diagnostics.Process.Start(pageUri.AbsoluteUri);
+			try {
+				System.Diagnostics.Process.Start(pageUri.AbsoluteUri);
+			} catch (System.ComponentModel.Win32Exception) {
+				// Mono's shell execute opens no web address: hand it to the desktop's opener
+				System.Diagnostics.Process.Start("xdg-open", pageUri.AbsoluteUri);
+			}
 			
 			settingsKeeper.Set("Update.Check.Version.App", updateInfo.LatestApplicationVersion);
 			return url;

@@ -247,9 +247,12 @@ namespace AbUpdater.GUI
 				return;
 			
 			timer1.Stop();
-			if (uc.IsUpdateServiceAvailable())
+			if (uc.IsUpdateServiceAvailable()) {
 				this.Invoke(new Action(() => UpdateStatus(PhaseEnum.DOWNLOAD, 100)));
-			else
+				uc.DownloadUpdateInfo();
+				StartProcess();
+				this.Invoke(new Action(() => UpdateStatus(currentPhase, -1)));
+			} else
 				this.Invoke(new Action(() => UpdateStatus(PhaseEnum.READY_FAILURE, -1)));
 		}
 		#endregion
