@@ -60,7 +60,7 @@ namespace AbScheduler
             this.tabControlScheduler.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabControlScheduler.Location = new System.Drawing.Point(0, 0);
             this.tabControlScheduler.Name = "tabControlScheduler";
-            this.tabControlScheduler.Size = new System.Drawing.Size(460, 290);
+            this.tabControlScheduler.Size = new System.Drawing.Size(496, 154);
             this.tabControlScheduler.TabPages.AddRange(new System.Windows.Forms.TabPage[] {
             this.tabWelcome,
             this.tabFirst,
@@ -74,20 +74,19 @@ namespace AbScheduler
             this.tabWelcome.Controls.Add(this.lblWelcome);
             this.tabWelcome.Controls.Add(this.btnWelcomeNext);
             this.tabWelcome.Name = "tabWelcome";
-            this.tabWelcome.Size = new System.Drawing.Size(452, 264);
             // 
             // lblWelcome
             // 
             this.lblWelcome.AutoSize = false;
-            this.lblWelcome.Location = new System.Drawing.Point(16, 16);
+            this.lblWelcome.Location = new System.Drawing.Point(8, 8);
             this.lblWelcome.Name = "lblWelcome";
-            this.lblWelcome.Size = new System.Drawing.Size(420, 150);
+            this.lblWelcome.Size = new System.Drawing.Size(470, 84);
             // 
             // btnWelcomeNext
             // 
-            this.btnWelcomeNext.Location = new System.Drawing.Point(346, 220);
+            this.btnWelcomeNext.Location = new System.Drawing.Point(396, 98);
             this.btnWelcomeNext.Name = "btnWelcomeNext";
-            this.btnWelcomeNext.Size = new System.Drawing.Size(90, 26);
+            this.btnWelcomeNext.Size = new System.Drawing.Size(88, 24);
             this.btnWelcomeNext.Click += new System.EventHandler(this.btnTimeplan1Next_Click);
             // 
             // tabFirst
@@ -101,59 +100,58 @@ namespace AbScheduler
             this.tabFirst.Controls.Add(this.btnFirstBack);
             this.tabFirst.Controls.Add(this.btnFirstNext);
             this.tabFirst.Name = "tabFirst";
-            this.tabFirst.Size = new System.Drawing.Size(452, 264);
             // 
             // lblFirst
             // 
             this.lblFirst.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
-            this.lblFirst.Location = new System.Drawing.Point(16, 12);
+            this.lblFirst.Location = new System.Drawing.Point(8, 6);
             this.lblFirst.Name = "lblFirst";
             // 
             // lblFirstDescription
             // 
-            this.lblFirstDescription.Location = new System.Drawing.Point(16, 36);
+            this.lblFirstDescription.Location = new System.Drawing.Point(8, 24);
             this.lblFirstDescription.Name = "lblFirstDescription";
             // 
             // radioEvents
             // 
-            this.radioEvents.Location = new System.Drawing.Point(16, 58);
+            this.radioEvents.Location = new System.Drawing.Point(8, 42);
             this.radioEvents.Name = "radioEvents";
             this.radioEvents.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "Start at log-on"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "Start for the current user"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "Scheduled")});
-            this.radioEvents.Size = new System.Drawing.Size(420, 72);
+            this.radioEvents.Size = new System.Drawing.Size(300, 66);
             // 
             // checkStartOnBatteries
             // 
-            this.checkStartOnBatteries.Location = new System.Drawing.Point(16, 136);
+            this.checkStartOnBatteries.Location = new System.Drawing.Point(8, 108);
             this.checkStartOnBatteries.Name = "checkStartOnBatteries";
-            this.checkStartOnBatteries.Size = new System.Drawing.Size(420, 22);
+            this.checkStartOnBatteries.Size = new System.Drawing.Size(290, 20);
             // 
             // lblWakeSound
             // 
-            this.lblWakeSound.Location = new System.Drawing.Point(16, 168);
+            this.lblWakeSound.Location = new System.Drawing.Point(320, 44);
             this.lblWakeSound.Name = "lblWakeSound";
             // 
             // cmbBoxWakeSound
             // 
             this.cmbBoxWakeSound.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbBoxWakeSound.Location = new System.Drawing.Point(180, 165);
+            this.cmbBoxWakeSound.Location = new System.Drawing.Point(320, 62);
             this.cmbBoxWakeSound.Name = "cmbBoxWakeSound";
-            this.cmbBoxWakeSound.Size = new System.Drawing.Size(200, 21);
+            this.cmbBoxWakeSound.Size = new System.Drawing.Size(164, 21);
             // 
             // btnFirstBack
             // 
-            this.btnFirstBack.Location = new System.Drawing.Point(250, 220);
+            this.btnFirstBack.Location = new System.Drawing.Point(300, 98);
             this.btnFirstBack.Name = "btnFirstBack";
-            this.btnFirstBack.Size = new System.Drawing.Size(90, 26);
+            this.btnFirstBack.Size = new System.Drawing.Size(88, 24);
             this.btnFirstBack.Click += new System.EventHandler(this.btnFirstBack_Click);
             // 
             // btnFirstNext
             // 
-            this.btnFirstNext.Location = new System.Drawing.Point(346, 220);
+            this.btnFirstNext.Location = new System.Drawing.Point(396, 98);
             this.btnFirstNext.Name = "btnFirstNext";
-            this.btnFirstNext.Size = new System.Drawing.Size(90, 26);
+            this.btnFirstNext.Size = new System.Drawing.Size(88, 24);
             this.btnFirstNext.Click += new System.EventHandler(this.btnFirstNext_Click);
             // 
             // tabTimeplan1
@@ -167,57 +165,56 @@ namespace AbScheduler
             this.tabTimeplan1.Controls.Add(this.btnTimeplan1Back);
             this.tabTimeplan1.Controls.Add(this.btnTimeplan1Next);
             this.tabTimeplan1.Name = "tabTimeplan1";
-            this.tabTimeplan1.Size = new System.Drawing.Size(452, 264);
             // 
             // lblThird
             // 
             this.lblThird.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
-            this.lblThird.Location = new System.Drawing.Point(16, 12);
+            this.lblThird.Location = new System.Drawing.Point(8, 6);
             this.lblThird.Name = "lblThird";
             // 
             // lblThirdDescription
             // 
-            this.lblThirdDescription.Location = new System.Drawing.Point(16, 36);
+            this.lblThirdDescription.Location = new System.Drawing.Point(8, 24);
             this.lblThirdDescription.Name = "lblThirdDescription";
             // 
             // radioGroupTimeplan
             // 
-            this.radioGroupTimeplan.Location = new System.Drawing.Point(16, 58);
+            this.radioGroupTimeplan.Location = new System.Drawing.Point(8, 42);
             this.radioGroupTimeplan.Name = "radioGroupTimeplan";
             this.radioGroupTimeplan.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "Daily"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "Weekly"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "Monthly")});
-            this.radioGroupTimeplan.Size = new System.Drawing.Size(420, 72);
+            this.radioGroupTimeplan.Size = new System.Drawing.Size(300, 66);
             // 
             // lblTime
             // 
-            this.lblTime.Location = new System.Drawing.Point(16, 144);
+            this.lblTime.Location = new System.Drawing.Point(320, 48);
             this.lblTime.Name = "lblTime";
             // 
             // timeEdit1
             // 
-            this.timeEdit1.Location = new System.Drawing.Point(180, 141);
+            this.timeEdit1.Location = new System.Drawing.Point(360, 45);
             this.timeEdit1.Name = "timeEdit1";
-            this.timeEdit1.Size = new System.Drawing.Size(80, 21);
+            this.timeEdit1.Size = new System.Drawing.Size(70, 21);
             // 
             // lblSchedulerExplanation
             // 
-            this.lblSchedulerExplanation.Location = new System.Drawing.Point(16, 176);
+            this.lblSchedulerExplanation.Location = new System.Drawing.Point(8, 110);
             this.lblSchedulerExplanation.Name = "lblSchedulerExplanation";
             // 
             // btnTimeplan1Back
             // 
-            this.btnTimeplan1Back.Location = new System.Drawing.Point(250, 220);
+            this.btnTimeplan1Back.Location = new System.Drawing.Point(300, 98);
             this.btnTimeplan1Back.Name = "btnTimeplan1Back";
-            this.btnTimeplan1Back.Size = new System.Drawing.Size(90, 26);
+            this.btnTimeplan1Back.Size = new System.Drawing.Size(88, 24);
             this.btnTimeplan1Back.Click += new System.EventHandler(this.btnTimeplan1Back_Click);
             // 
             // btnTimeplan1Next
             // 
-            this.btnTimeplan1Next.Location = new System.Drawing.Point(346, 220);
+            this.btnTimeplan1Next.Location = new System.Drawing.Point(396, 98);
             this.btnTimeplan1Next.Name = "btnTimeplan1Next";
-            this.btnTimeplan1Next.Size = new System.Drawing.Size(90, 26);
+            this.btnTimeplan1Next.Size = new System.Drawing.Size(88, 24);
             this.btnTimeplan1Next.Click += new System.EventHandler(this.btnTimeplan1Next_Click);
             // 
             // tabPageTimeplan2
@@ -231,56 +228,55 @@ namespace AbScheduler
             this.tabPageTimeplan2.Controls.Add(this.btnCreateSchedule);
             this.tabPageTimeplan2.Controls.Add(this.btnTimeplan2Next);
             this.tabPageTimeplan2.Name = "tabTimeplan2";
-            this.tabPageTimeplan2.Size = new System.Drawing.Size(452, 264);
             // 
             // lblSecond
             // 
             this.lblSecond.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
-            this.lblSecond.Location = new System.Drawing.Point(16, 12);
+            this.lblSecond.Location = new System.Drawing.Point(8, 6);
             this.lblSecond.Name = "lblSecond";
             // 
             // lblSecondDescription
             // 
-            this.lblSecondDescription.Location = new System.Drawing.Point(16, 36);
+            this.lblSecondDescription.Location = new System.Drawing.Point(8, 24);
             this.lblSecondDescription.Name = "lblSecondDescription";
             // 
             // dailyRecurrenceControl1
             // 
-            this.dailyRecurrenceControl1.Location = new System.Drawing.Point(16, 62);
+            this.dailyRecurrenceControl1.Location = new System.Drawing.Point(8, 42);
             this.dailyRecurrenceControl1.Name = "dailyRecurrenceControl1";
-            this.dailyRecurrenceControl1.Size = new System.Drawing.Size(420, 100);
+            this.dailyRecurrenceControl1.Size = new System.Drawing.Size(380, 84);
             // 
             // weeklyRecurrenceControl1
             // 
-            this.weeklyRecurrenceControl1.Location = new System.Drawing.Point(16, 62);
+            this.weeklyRecurrenceControl1.Location = new System.Drawing.Point(8, 42);
             this.weeklyRecurrenceControl1.Name = "weeklyRecurrenceControl1";
-            this.weeklyRecurrenceControl1.Size = new System.Drawing.Size(420, 100);
+            this.weeklyRecurrenceControl1.Size = new System.Drawing.Size(380, 84);
             // 
             // monthlyRecurrenceControl1
             // 
-            this.monthlyRecurrenceControl1.Location = new System.Drawing.Point(16, 62);
+            this.monthlyRecurrenceControl1.Location = new System.Drawing.Point(8, 42);
             this.monthlyRecurrenceControl1.Name = "monthlyRecurrenceControl1";
-            this.monthlyRecurrenceControl1.Size = new System.Drawing.Size(420, 100);
+            this.monthlyRecurrenceControl1.Size = new System.Drawing.Size(380, 84);
             // 
             // btnTimeplan2Back
             // 
-            this.btnTimeplan2Back.Location = new System.Drawing.Point(154, 220);
+            this.btnTimeplan2Back.Location = new System.Drawing.Point(396, 42);
             this.btnTimeplan2Back.Name = "btnTimeplan2Back";
-            this.btnTimeplan2Back.Size = new System.Drawing.Size(90, 26);
+            this.btnTimeplan2Back.Size = new System.Drawing.Size(88, 24);
             this.btnTimeplan2Back.Click += new System.EventHandler(this.btnTimeplan1Back_Click);
             // 
             // btnCreateSchedule
             // 
-            this.btnCreateSchedule.Location = new System.Drawing.Point(250, 220);
+            this.btnCreateSchedule.Location = new System.Drawing.Point(396, 70);
             this.btnCreateSchedule.Name = "btnCreateSchedule";
-            this.btnCreateSchedule.Size = new System.Drawing.Size(90, 26);
+            this.btnCreateSchedule.Size = new System.Drawing.Size(88, 24);
             this.btnCreateSchedule.Click += new System.EventHandler(this.btnTimePlanNext_Click);
             // 
             // btnTimeplan2Next
             // 
-            this.btnTimeplan2Next.Location = new System.Drawing.Point(346, 220);
+            this.btnTimeplan2Next.Location = new System.Drawing.Point(396, 98);
             this.btnTimeplan2Next.Name = "btnTimeplan2Next";
-            this.btnTimeplan2Next.Size = new System.Drawing.Size(90, 26);
+            this.btnTimeplan2Next.Size = new System.Drawing.Size(88, 24);
             this.btnTimeplan2Next.Click += new System.EventHandler(this.btnTimePlanNext_Click);
             // 
             // tabFinish
@@ -289,34 +285,31 @@ namespace AbScheduler
             this.tabFinish.Controls.Add(this.lblCurrentRecurrence);
             this.tabFinish.Controls.Add(this.btnRemoveSchedule);
             this.tabFinish.Name = "tabFinish";
-            this.tabFinish.Size = new System.Drawing.Size(452, 264);
             // 
             // lblFinishedDescription
             // 
-            this.lblFinishedDescription.Location = new System.Drawing.Point(16, 16);
+            this.lblFinishedDescription.Location = new System.Drawing.Point(8, 8);
             this.lblFinishedDescription.Name = "lblFinishedDescription";
             this.lblFinishedDescription.Text = "The alarm is written as a scheduled task.";
             // 
             // lblCurrentRecurrence
             // 
-            this.lblCurrentRecurrence.Location = new System.Drawing.Point(16, 48);
+            this.lblCurrentRecurrence.Location = new System.Drawing.Point(8, 32);
             this.lblCurrentRecurrence.Name = "lblCurrentRecurrence";
             // 
             // btnRemoveSchedule
             // 
-            this.btnRemoveSchedule.Location = new System.Drawing.Point(296, 220);
+            this.btnRemoveSchedule.Location = new System.Drawing.Point(346, 98);
             this.btnRemoveSchedule.Name = "btnRemoveSchedule";
-            this.btnRemoveSchedule.Size = new System.Drawing.Size(140, 26);
+            this.btnRemoveSchedule.Size = new System.Drawing.Size(138, 24);
             this.btnRemoveSchedule.Text = "Remove schedule";
             this.btnRemoveSchedule.Click += new System.EventHandler(this.btnRemoveSchedule_Click);
             // 
             // AbScheduler
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.tabControlScheduler);
             this.Name = "AbScheduler";
-            this.Size = new System.Drawing.Size(460, 290);
+            this.Size = new System.Drawing.Size(496, 154);
             this.tabWelcome.ResumeLayout(false);
             this.tabWelcome.PerformLayout();
             this.tabFirst.ResumeLayout(false);

@@ -51,6 +51,7 @@ namespace TelmeRel
             this.lblMinutesPizza = new DevExpress.XtraEditors.LabelControl();
             this.lblTimePizza = new DevExpress.XtraEditors.LabelControl();
             this.tabScheduler = new DevExpress.XtraTab.XtraTabPage();
+            this.abScheduler1 = new AbScheduler.AbScheduler();
             this.tabPageInfo = new DevExpress.XtraTab.XtraTabPage();
             this.lblProgramVersion = new DevExpress.XtraEditors.LabelControl();
             this.lblProgramVersionVal = new DevExpress.XtraEditors.LabelControl();
@@ -342,7 +343,6 @@ namespace TelmeRel
             // 
             // comboBoxBeverages
             // 
-            this.comboBoxBeverages.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxBeverages.Location = new System.Drawing.Point(100, 14);
             this.comboBoxBeverages.Name = "comboBoxBeverages";
             this.comboBoxBeverages.Size = new System.Drawing.Size(210, 22);
@@ -421,8 +421,14 @@ namespace TelmeRel
             // 
             // tabScheduler
             // 
+            this.tabScheduler.Controls.Add(this.abScheduler1);
             this.tabScheduler.Name = "tabScheduler";
             this.tabScheduler.Text = "Scheduler";
+            // 
+            // abScheduler1
+            // 
+            this.abScheduler1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.abScheduler1.Name = "abScheduler1";
             // 
             // tabPageInfo
             // 
@@ -696,6 +702,7 @@ namespace TelmeRel
         private DevExpress.XtraBars.BarButtonItem barBtn2Hours;
         private DevExpress.XtraBars.PopupMenu popupMenu1;
         private DevExpress.XtraTab.XtraTabPage tabScheduler;
+        private AbScheduler.AbScheduler abScheduler1;
         private DevExpress.XtraTab.XtraTabPage tabPageInfo;
         private DevExpress.XtraEditors.PictureEdit pictureEdit1;
         private DevExpress.XtraEditors.LabelControl lblProgramVersionVal;

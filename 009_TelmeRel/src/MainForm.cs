@@ -68,6 +68,10 @@ namespace TelmeRel
             groupCountdown.Visible = false;
             groupExtras.Visible = false;
 
+            // The scheduler tab's wizard writes the alarm as a task of the task scheduler.
+            abScheduler1.InitializeScheduler(Application.ExecutablePath, TelmeRelEnvironment.Constants.SchedulerTaskName, "-i", TelmeRelEnvironment.LanguageManager.Instance.Language, TelmeRelEnvironment.Constants.SchedulerTaskName, TelmeRelEnvironment.Constants.ApplicationTitle);
+            abScheduler1.InitializeWakeUpSounds(TelmeRelEnvironment.ApplicationSettings.Instance.SoundFiles, TelmeRelEnvironment.ApplicationSettings.Instance.ChoosenSound);
+            abScheduler1.EnableSettingsKeeper(TelmeRelEnvironment.ApplicationSettings.SettingsKeeper, "Scheduler_" + TelmeRelEnvironment.Constants.SchedulerTaskName);
 
         }
 

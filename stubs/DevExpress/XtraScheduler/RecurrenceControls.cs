@@ -36,14 +36,14 @@ namespace DevExpress.XtraScheduler.UI
     public abstract class RecurrenceControlBase : UserControl
     {
         private RecurrenceInfo info;
-        protected readonly FlowLayoutPanel Pattern = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 62 };
+        protected readonly FlowLayoutPanel Pattern = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 54 };
 
         protected RecurrenceControlBase()
         {
             RecurrenceRange = new RecurrenceRange { Dock = DockStyle.Bottom };
             Controls.Add(Pattern);
             Controls.Add(RecurrenceRange);
-            Size = new Size(420, 100);
+            Size = new Size(380, 84);
         }
 
         public RecurrenceRange RecurrenceRange { get; private set; }
