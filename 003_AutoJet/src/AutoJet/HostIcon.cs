@@ -10,7 +10,6 @@ using TaskScheduler;
 using JetDrive.Helper;
 using AbCommons;
 using System.IO;
-using DefragSuggestion;
 using System.Diagnostics;
 using JetDrive.Commons;
 
@@ -411,6 +410,7 @@ namespace AutoJet {
         #endregion
         #region Menu handling
         private void menuItemExit_Click(object sender, System.EventArgs e) {
+            notifyIcon.Dispose();
             Application.Exit();
         }
 
