@@ -373,7 +373,7 @@ namespace TelmeRel
             this.simpleButton2.Name = "simpleButton2";
             this.simpleButton2.Size = new System.Drawing.Size(80, 24);
             this.simpleButton2.TabIndex = 2;
-            this.simpleButton2.Text = "Start";
+            this.simpleButton2.Text = "OK";
             this.simpleButton2.Click += new System.EventHandler(this.simpleButton2_Click);
             // 
             // tabPagePizza

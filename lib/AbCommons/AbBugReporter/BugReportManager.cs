@@ -40,6 +40,7 @@ namespace AbBugReporter
                 form.Controls.Add(hint);
                 form.Controls.Add(buttons);
                 form.CancelButton = close;
+                form.ActiveControl = close;
                 return form.ShowDialog() == DialogResult.Retry;
             }
         }

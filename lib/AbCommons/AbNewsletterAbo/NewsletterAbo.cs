@@ -14,7 +14,7 @@ namespace AbNewsletterAbo
             Text = "Newsletter";
             ClientSize = new Size(360, 120);
             FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             MinimizeBox = MaximizeBox = false;
             var email = new TextBox { Location = new Point(12, 40), Width = 336 };
             var subscribe = new Button { Text = "Subscribe", Location = new Point(192, 80), DialogResult = DialogResult.OK, Enabled = false };

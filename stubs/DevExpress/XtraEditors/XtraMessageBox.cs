@@ -2,6 +2,8 @@
  * Stand-in for the DevExpress XtraMessageBox: a small modal form with the text, the caption and
  * one button per answer of MessageBoxButtons; Show returns the answer that was clicked.
  */
+using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors
@@ -20,21 +22,22 @@ namespace DevExpress.XtraEditors
 
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
-            using (var form = new XtraForm { Text = caption, FormBorderStyle = FormBorderStyle.FixedDialog, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false, StartPosition = FormStartPosition.CenterScreen, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(12) })
+            using (var form = new XtraForm { Text = caption, FormBorderStyle = FormBorderStyle.FixedDialog, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false, StartPosition = FormStartPosition.CenterScreen, TopMost = true })
             {
-                var layout = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, Dock = DockStyle.Fill };
-                layout.Controls.Add(new LabelControl { Text = text, MaximumSize = new System.Drawing.Size(420, 0), Margin = new Padding(0, 0, 0, 12) });
-                var row = new FlowLayoutPanel { AutoSize = true, Anchor = AnchorStyles.Right };
-                foreach (var answer in Answers(buttons))
+                var size = TextRenderer.MeasureText(text, form.Font, new Size(420, 0), TextFormatFlags.WordBreak);
+                form.Controls.Add(new LabelControl { Text = text, Location = new Point(12, 12), AutoSize = false, Size = size });
+                var answers = Answers(buttons);
+                var width = Math.Max(size.Width, answers.Length * 81) + 24;
+                form.ClientSize = new Size(width, size.Height + 60);
+                for (int i = 0; i < answers.Length; i++)
                 {
-                    var button = new SimpleButton { Text = answer.ToString(), DialogResult = answer };
-                    row.Controls.Add(button);
+                    var button = new SimpleButton { Text = answers[i].ToString(), DialogResult = answers[i], Size = new Size(75, 24) };
+                    button.Location = new Point(width - 12 - (answers.Length - i) * 81 + 6, form.ClientSize.Height - 36);
+                    form.Controls.Add(button);
                     if (form.AcceptButton == null)
                         form.AcceptButton = button;
                     form.CancelButton = button;
                 }
-                layout.Controls.Add(row);
-                form.Controls.Add(layout);
                 return form.ShowDialog();
             }
         }
