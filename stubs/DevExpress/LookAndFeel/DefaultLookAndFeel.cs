@@ -7,9 +7,5 @@ namespace DevExpress.LookAndFeel
 {
     public class DefaultLookAndFeel : Component
     {
-        public DefaultLookAndFeel(IContainer container)
-        {
-            container.Add(this);
-        }
     }
 }

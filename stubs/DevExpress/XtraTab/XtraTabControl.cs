@@ -1,6 +1,6 @@
 /*
  * Stand-in for the DevExpress XtraTab tab control and its pages, built on the Windows Forms
- * TabControl: SelectedTabPage switches pages and SelectedPageChanged tells the new and the old page.
+ * TabControl: SelectedTabPage switches pages and SelectedPageChanged tells the new page.
  */
 using System;
 using System.Windows.Forms;
@@ -14,13 +14,10 @@ namespace DevExpress.XtraTab
 
     public class TabPageChangedEventArgs : EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page)
+        public TabPageChangedEventArgs(XtraTabPage page)
         {
-            PrevPage = prevPage;
             Page = page;
         }
-
-        public XtraTabPage PrevPage { get; private set; }
 
         public XtraTabPage Page { get; private set; }
     }
@@ -69,9 +66,8 @@ namespace DevExpress.XtraTab
             var page = SelectedTabPage;
             if (page == previousPage)
                 return;
-            var args = new TabPageChangedEventArgs(previousPage, page);
             previousPage = page;
-            SelectedPageChanged?.Invoke(this, args);
+            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(page));
         }
     }
 
