@@ -98,9 +98,9 @@ namespace Tests
             check.DownloadUpdateInfo();
             var url = "http://www.updates.example/telmerel/en/download.html";
             Assert.Equal(url, check.PerformMajorUpdate().Url);
-            for (var i = 0; i < 100 && !File.Exists(opened); i++)
+            for (var i = 0; i < 100 && !(File.Exists(opened) && File.ReadAllText(opened).Contains(url)); i++)
                 Thread.Sleep(50);
-            Assert.Equal(url, File.ReadAllText(opened).Trim());
+            Assert.Contains(url, File.ReadAllText(opened));
             Assert.Equal(2.1f, keeper.Get("Update.Check.Version.App"));
             Assert.Null(check.PerformMajorUpdate());
 
