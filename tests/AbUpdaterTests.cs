@@ -18,14 +18,28 @@ namespace Tests
 {
     /// <summary>
     /// The update check against the stand-in update site (stubs/site), started here on a free loopback port and
-    /// reached through the proxy setting. The addresses that the check opens land in a file, through an
-    /// xdg-open of these tests put first on the PATH.
+    /// reached through the proxy settings, which each test sets and gives back. The addresses that the check
+    /// opens land in a file, through an xdg-open of these tests put first on the PATH.
     /// </summary>
-    public class AbUpdaterTests
+    public class AbUpdaterTests : IDisposable
     {
         static Process server;
         static readonly string site = StartSite();
         static readonly string opened = Path.Combine(FakeOpener(), "opened.txt");
+        readonly IWebProxy proxy = WebRequest.DefaultWebProxy;
+        readonly string httpProxy = Environment.GetEnvironmentVariable("http_proxy");
+
+        public AbUpdaterTests()
+        {
+            WebRequest.DefaultWebProxy = new WebProxy(site);
+            Environment.SetEnvironmentVariable("http_proxy", site);
+        }
+
+        public void Dispose()
+        {
+            WebRequest.DefaultWebProxy = proxy;
+            Environment.SetEnvironmentVariable("http_proxy", httpProxy);
+        }
 
         static string StartSite()
         {
@@ -41,7 +55,6 @@ namespace Tests
                 try { new TcpClient("127.0.0.1", port).Close(); break; }
                 catch (SocketException) { Thread.Sleep(100); }
             }
-            Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port + "/");
             return "http://127.0.0.1:" + port + "/";
         }
 
@@ -61,7 +74,6 @@ namespace Tests
 
         static ManualUpdateCheck Check(SettingsKeeper keeper, string app = "TelmeRel", LicenseTypeEnum type = LicenseTypeEnum.Lite, string language = "en")
         {
-            WebRequest.DefaultWebProxy = new WebProxy(site);
             return new ManualUpdateCheck(app, 1.0f, type, new LanguageInfo(language), keeper);
         }
 
