@@ -62,6 +62,8 @@ namespace AutoJet {
         protected override void Dispose(bool disposing) {
             if (disposing) {
                 if (components != null) {
+                    // Mono's NotifyIcon does not join the container, so it is disposed on its own.
+                    notifyIcon.Dispose();
                     components.Dispose();
                 }
             }
@@ -410,7 +412,6 @@ namespace AutoJet {
         #endregion
         #region Menu handling
         private void menuItemExit_Click(object sender, System.EventArgs e) {
-            notifyIcon.Dispose();
             Application.Exit();
         }
 
