@@ -25,6 +25,7 @@ namespace Tests
     {
         static Process server;
         static readonly string site = StartSite();
+        internal static string Site { get { return site; } }
         static readonly string opened = Path.Combine(FakeOpener(), "opened.txt");
         readonly IWebProxy proxy = WebRequest.DefaultWebProxy;
         readonly string httpProxy = Environment.GetEnvironmentVariable("http_proxy");

@@ -344,6 +344,8 @@ namespace AlvoVo {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void LiteRegistrationDefaultGUI_FormClosing(object sender, FormClosingEventArgs e) {
 			if (terminateOnClose) {
+				// Mono's Application.Exit raises FormClosing on this closing form again.
+				terminateOnClose = false;
 				Application.Exit();
 			}
 		}
