@@ -11,15 +11,13 @@ namespace AbCommons
     {
         /// <summary>
         /// Posts the form data (already escaped, "a=1&amp;b=2") to the address and returns the
-        /// answer; with a user name the request carries it and the password as credentials.
+        /// answer.
         /// </summary>
         public static HttpWebResponse GetResponseOfPOST2(System.Uri address, string postData, string user, string password)
         {
             var request = (HttpWebRequest)WebRequest.Create(address);
             request.Method = "POST";
             request.ContentType = "application/x-www-form-urlencoded";
-            if (!string.IsNullOrEmpty(user))
-                request.Credentials = new NetworkCredential(user, password);
             var body = Encoding.UTF8.GetBytes(postData);
             request.ContentLength = body.Length;
             using (Stream stream = request.GetRequestStream())

@@ -18,14 +18,11 @@ namespace AbSettingsKeeper
         public SettingsKeeper(string applicationName, ManagerType managerType)
         {
             ApplicationName = applicationName;
-            ManagerType = managerType;
             FileName = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), applicationName), "settings.xml");
             Load();
         }
 
         public string ApplicationName { get; private set; }
-
-        public ManagerType ManagerType { get; private set; }
 
         /// <summary>
         /// The settings file.

@@ -128,14 +128,6 @@ namespace TaskScheduler
                 return (Task)new XmlSerializer(typeof(Task)).Deserialize(stream);
         }
 
-        /// <summary>The names of every stored task.</summary>
-        public string[] GetTaskNames()
-        {
-            if (!Directory.Exists(Folder))
-                return new string[0];
-            return Array.ConvertAll(Directory.GetFiles(Folder, "*.xml"), Path.GetFileNameWithoutExtension);
-        }
-
         /// <summary>Deletes the task of that name; false where there was none.</summary>
         public bool Delete(string name)
         {

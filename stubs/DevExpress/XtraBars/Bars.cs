@@ -21,12 +21,6 @@ namespace DevExpress.XtraBars
 
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item)
-        {
-            Item = item;
-        }
-
-        public BarItem Item { get; private set; }
     }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
@@ -39,7 +33,7 @@ namespace DevExpress.XtraBars
 
         public void PerformClick()
         {
-            ItemClick?.Invoke(this, new ItemClickEventArgs(this));
+            ItemClick?.Invoke(this, new ItemClickEventArgs());
         }
     }
 
