@@ -9,6 +9,7 @@ for c in stubs/native/*.c; do
     gcc -shared -fPIC -O2 -o "$out/lib$(basename "$c" .c).so" "$c"
 done
 dotnet build TelmeRel.slnx -c Release -nologo -v q
+chmod +x "$out"/*.exe
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48 2>/dev/null || ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net4*/ | tail -1)
 export MONO_IOMAP=all
 # The tests keep their settings files in a folder of their own.

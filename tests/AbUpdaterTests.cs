@@ -27,6 +27,7 @@ namespace Tests
         static readonly string site = StartSite();
         internal static string Site { get { return site; } }
         static readonly string opened = Path.Combine(FakeOpener(), "opened.txt");
+        internal static string Opened { get { return opened; } }
         readonly IWebProxy proxy = WebRequest.DefaultWebProxy;
         readonly string httpProxy = Environment.GetEnvironmentVariable("http_proxy");
 
@@ -116,6 +117,9 @@ namespace Tests
             Assert.Contains(url, File.ReadAllText(opened));
             Assert.Equal(2.1f, keeper.Get("Update.Check.Version.App"));
             Assert.Null(check.PerformMajorUpdate());
+            var current = new ManualUpdateCheck("TelmeRel", 2.1f, LicenseTypeEnum.Full, new LanguageInfo("en-us"), Keeper());
+            current.DownloadUpdateInfo();
+            Assert.Null(current.PerformMajorUpdate());
 
             var none = Check(keeper = Keeper(), language: "de");
             none.DownloadUpdateInfo();

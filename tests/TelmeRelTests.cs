@@ -192,6 +192,9 @@ namespace Tests
             var sound = Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "Sounds", "Bell.wav");
             Answering(() => Get<Button>("btnBrowse").PerformClick(), Choosing(sound));
             Assert.Equal(sound, Get<ComboBox>("comboBoxSound").Text);
+            Get<DevExpress.XtraEditors.TextEdit>("textEditProgram").Text = "";
+            Get<Button>("btnStartTimer").PerformClick();
+            Assert.Contains("PlaySound " + sound + " flags 0x8\n", File.ReadAllText(soundLog));
             Get<DevExpress.XtraEditors.RadioGroup>("radioGroup1").SelectedIndex = 2;
             var program = typeof(MainForm).Assembly.Location;
             Answering(() => Get<Button>("btnOpenFile").PerformClick(), Choosing(program));
@@ -240,23 +243,28 @@ namespace Tests
         {
             var shown = Answering(() => Get<ToolStripItem>("newsletterAbonnierenToolStripMenuItem").PerformClick());
             Assert.StartsWith("Newsletter|", Assert.Single(shown));
-            // This machine has no browser or mail program, so each start fails and says so.
+            var opened = AbUpdaterTests.Opened;
             shown = Answering(() => Get<ToolStripItem>("webseiteBesuchenToolStripMenuItem").PerformClick());
             shown.AddRange(Answering(() => Get<ToolStripItem>("emailAnObrotiaToolStripMenuItem").PerformClick()));
-            Assert.Equal(2, shown.Count(text => text.StartsWith("Error|")));
+            Assert.Empty(shown);
+            foreach (var address in new[] { "http://www.alarm-tools.example/\n", "mailto:info@alarm-tools.example\n" })
+            {
+                for (var i = 0; i < 100 && !(File.Exists(opened) && File.ReadAllText(opened).Contains(address)); i++)
+                    Thread.Sleep(50);
+                Assert.Contains(address, File.ReadAllText(opened));
+            }
         }
 
         [Fact]
         public void TheReminderStopsTheAlarmAndClosesOnEitherCommandLink()
         {
-            var shouldStop = typeof(Sound).GetField("shouldStop", BindingFlags.Static | BindingFlags.NonPublic);
             foreach (var link in new[] { "commandOK", "commandLinkClose" })
             {
-                shouldStop.SetValue(null, false);
+                File.WriteAllText(soundLog, "");
                 var alarm = new AlarmForm("Tea");
                 alarm.Show();
                 ((Button)alarm.Controls.Find(link, true)[0]).PerformClick();
-                Assert.True((bool)shouldStop.GetValue(null));
+                Assert.Equal("PlaySound  flags 0x1\n", File.ReadAllText(soundLog));
                 Assert.True(alarm.IsDisposed);
             }
         }

@@ -109,7 +109,7 @@ namespace AbUpdater
 			if (maybeNewVersion == null)
 				return false;
 			
-			return maybeNewVersion > settingsKeeper.Get("Update.Check.Version.App");
+			return maybeNewVersion > currentAppVersion && maybeNewVersion > settingsKeeper.Get("Update.Check.Version.App");
 		}
 		
 		/// <summary>

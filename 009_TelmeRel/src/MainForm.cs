@@ -298,8 +298,8 @@ namespace TelmeRel
             };
             timerActivateWindow.Start();
 
-            // The file name is appended to the Sounds folder inside Sound.Alarm, which requests
-            // looped playback.
+            // Sound.Alarm finds a bare file name in the Sounds folder and uses a full path as it
+            // is; it requests looped playback.
             Sound.Alarm(comboBoxSound.Text);
         }
 
@@ -361,13 +361,22 @@ namespace TelmeRel
 
         /// <summary>
         /// Process.Start with a URL or mailto address hands it to the shell, which opens the
-        /// registered browser or mail client; any failure is shown in an error box.
+        /// registered browser or mail client (under Mono, through xdg-open); any failure is shown
+        /// in an error box.
         /// </summary>
         public static void OpenURL(string url)
         {
             try
             {
-                System.Diagnostics.Process.Start(url);
+                try
+                {
+                    System.Diagnostics.Process.Start(url);
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                    // Mono's shell execute opens no web or mail address: hand it to the desktop's opener
+                    System.Diagnostics.Process.Start("xdg-open", url);
+                }
             }
             catch (Exception ex)
             {

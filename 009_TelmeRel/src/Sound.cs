@@ -2,7 +2,7 @@
  * Plays WAV files from the Sounds folder beside the executable through the Win32 PlaySound
  * function of winmm.dll. Play starts a sound and returns at once, Alarm requests looped playback,
  * and AsyncAlarm runs Alarm through a delegate's BeginInvoke so the caller does not wait for it.
- * StopAlarm, called from AlarmForm, sets the shouldStop flag.
+ * StopAlarm, called from AlarmForm, sets the shouldStop flag and stops the looping sound.
  */
 using System;
 using System.Runtime.InteropServices;
@@ -52,7 +52,7 @@ namespace TelmeRel
 
         public static void Alarm(string filename)
         {
-            string SoundsFolder = Application.StartupPath + "\\Sounds\\" + filename;
+            string SoundsFolder = System.IO.Path.Combine(Application.StartupPath + "\\Sounds", filename);
             // Synchronous and looping flags are requested together, and the calling thread makes
             // this call directly.
             bool success = PlaySound(SoundsFolder, IntPtr.Zero, SoundFlags.SND_SYNC | SoundFlags.SND_LOOP);
@@ -61,6 +61,7 @@ namespace TelmeRel
         public static void StopAlarm()
         {
             shouldStop = true;
+            PlaySound(null, IntPtr.Zero, SoundFlags.SND_ASYNC);
         }
         public static IAsyncResult iasyncResult;
 
