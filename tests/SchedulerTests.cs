@@ -138,6 +138,18 @@ namespace Tests
         }
 
         [Fact]
+        public void AStoredSoundThatIsNotListedFallsBackToTheThirdSound()
+        {
+            ApplicationSettings.Instance.ChoosenSound = "NoSuch.wav";
+            form.Dispose();
+            Open();
+            Click("btnWelcomeNext");
+            Get<RadioGroup>("radioEvents").SelectedIndex = 0;
+            Click("btnFirstNext");
+            Assert.Equal("-i 3", Written.Parameters);
+        }
+
+        [Fact]
         public void DailyWeeklyAndMonthlyPatternsAreWrittenAtTheChosenTime()
         {
             var weekly = (WeeklyTrigger)Schedule(1, control => Descendants(control).OfType<CheckBox>().Single(day => day.Text == "Fri").Checked = true);

@@ -256,10 +256,9 @@ namespace AbScheduler
             this.cmbBoxWakeSound.ValueMember = "id";
             this.cmbBoxWakeSound.DisplayMember = "name";
 
-            // An empty selectedValue falls back to the third entry; otherwise the entry whose
-            // display name matches exactly is chosen, and FindStringExact gives -1 when nothing
-            // matches.
-            if (selectedValue.Length == 0)
+            // An empty selectedValue, or one that is not listed, falls back to the third entry;
+            // otherwise the entry whose display name matches exactly is chosen.
+            if (selectedValue.Length == 0 || this.cmbBoxWakeSound.FindStringExact(selectedValue) < 0)
             {
                 //set selected value 
                 this.cmbBoxWakeSound.SelectedIndex = 2;
