@@ -117,7 +117,7 @@ namespace Tests
             Get<Button>("btnStartTimer").PerformClick();
 
             Assert.Equal(new[] { "Alarm at " + time.AddMinutes(5).ToShortTimeString() + " o'clock" }, Alarms());
-            Assert.Contains("/Sounds/Alarm clock.wav flags 0x8", File.ReadAllText(soundLog));
+            Assert.Contains("/Sounds/Alarm clock.wav flags 0x9", File.ReadAllText(soundLog));
             for (int i = 0; i < 50 && !File.Exists(program + ".args"); i++)
                 Thread.Sleep(100);
             Assert.Equal("-i\n", File.ReadAllText(program + ".args"));
@@ -192,9 +192,11 @@ namespace Tests
             var sound = Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "Sounds", "Bell.wav");
             Answering(() => Get<Button>("btnBrowse").PerformClick(), Choosing(sound));
             Assert.Equal(sound, Get<ComboBox>("comboBoxSound").Text);
+            Answering(() => Get<Button>("btnBrowse").PerformClick());
+            Assert.Equal(sound, Get<ComboBox>("comboBoxSound").Text);
             Get<DevExpress.XtraEditors.TextEdit>("textEditProgram").Text = "";
             Get<Button>("btnStartTimer").PerformClick();
-            Assert.Contains("PlaySound " + sound + " flags 0x8\n", File.ReadAllText(soundLog));
+            Assert.Contains("PlaySound " + sound + " flags 0x9\n", File.ReadAllText(soundLog));
             Get<DevExpress.XtraEditors.RadioGroup>("radioGroup1").SelectedIndex = 2;
             var program = typeof(MainForm).Assembly.Location;
             Answering(() => Get<Button>("btnOpenFile").PerformClick(), Choosing(program));
@@ -203,6 +205,8 @@ namespace Tests
             Get<DevExpress.XtraEditors.RadioGroup>("radioGroupTime").SelectedIndex = 1;
             Get<Button>("simpleButton6").PerformClick();
             Assert.EndsWith("/Sounds/Alarm clock.wav flags 0x1\n", File.ReadAllText(soundLog));
+            Get<ComboBox>("comboBox1").SelectedIndex = -1;
+            Get<Button>("simpleButton6").PerformClick();
         }
 
         [Fact]

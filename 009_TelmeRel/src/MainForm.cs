@@ -39,6 +39,7 @@ namespace TelmeRel
         /// when that dialog is cancelled and is null until a first pick.
         /// </summary>
         private string oldWebsite;
+        private ToolTip toolTipAlarmTime;
 
 
         /// <summary>
@@ -139,15 +140,15 @@ namespace TelmeRel
                 // set up whether or not the launch works.
                 if (!string.IsNullOrEmpty(textEditProgram.Text))
                 {
-                    // The program gets the argument "-i" and runs without the shell, with no
-                    // console window and with its standard output redirected.
+                    // The program gets the argument "-i" and runs without the shell and with no
+                    // console window; its standard output is not redirected, as nothing reads it.
                     var procStartInfo = new System.Diagnostics.ProcessStartInfo(textEditProgram.Text, "-i")
                     {
-                        RedirectStandardOutput = true,
+                        RedirectStandardOutput = false,
                         UseShellExecute = false,
                         CreateNoWindow = true
                     };
-                    System.Diagnostics.Process.Start(procStartInfo);
+                    using (System.Diagnostics.Process.Start(procStartInfo)) { }
                 }
             }
             catch (Exception ex)
@@ -166,11 +167,11 @@ namespace TelmeRel
                 // as btnStartTimer_Click.
                 var procStartInfo = new System.Diagnostics.ProcessStartInfo(Application.StartupPath + "\\AbPump_light.exe", "-i")
                 {
-                    RedirectStandardOutput = true,
+                    RedirectStandardOutput = false,
                     UseShellExecute = false,
                     CreateNoWindow = true
                 };
-                System.Diagnostics.Process.Start(procStartInfo);
+                using (System.Diagnostics.Process.Start(procStartInfo)) { }
             }
             catch (Exception ex)
             {
@@ -185,6 +186,7 @@ namespace TelmeRel
             openFileDialog.InitialDirectory = Application.StartupPath + "\\Sounds";
             openFileDialog.FileName = "";
             openFileDialog.Filter = "Wav files (*.wav)|*.wav";
+            oldIndex = comboBoxSound.SelectedIndex;
 
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
@@ -196,8 +198,7 @@ namespace TelmeRel
             }
             else
             {
-                // Cancelling sets the selection to oldIndex; with its initial -1 this clears the
-                // selection.
+                // Cancelling puts back the selection from before the dialog.
                 comboBoxSound.SelectedIndex = oldIndex;
             }
         }
@@ -286,16 +287,18 @@ namespace TelmeRel
             form.Show();
 
             // The interval is the offset alone, not the time until result; a WinForms Timer needs
-            // an interval of at least 1, so a zero span, such as a countdown of 0 minutes, makes
-            // this setter throw.
-            timerActivateWindow.Interval = (int)timeSpan.TotalMilliseconds;
+            // an interval of at least 1, so a zero span, such as a countdown of 0 minutes, gets 1.
+            timerActivateWindow.Interval = Math.Max(1, (int)timeSpan.TotalMilliseconds);
             // The handler captures this call's form, sets it back to a normal window on the first
-            // tick and stops the shared timer.
-            timerActivateWindow.Tick += delegate(object sender, EventArgs args)
+            // tick, stops the shared timer and removes itself.
+            EventHandler restore = null;
+            restore = delegate(object sender, EventArgs args)
             {
                 form.WindowState = FormWindowState.Normal;
                 timerActivateWindow.Stop();
+                timerActivateWindow.Tick -= restore;
             };
+            timerActivateWindow.Tick += restore;
             timerActivateWindow.Start();
 
             // Sound.Alarm finds a bare file name in the Sounds folder and uses a full path as it
@@ -392,9 +395,9 @@ namespace TelmeRel
 
         private void btnPlay_Click(object sender, EventArgs e)
         {
-            // With nothing selected SelectedItem is null and ToString throws; Sound.Play returns
-            // without waiting for the sound to end.
-            Sound.Play(comboBox1.SelectedItem.ToString());
+            // The name shown in the box is played, as the alarm plays comboBoxSound's; Sound.Play
+            // returns without waiting for the sound to end.
+            Sound.Play(comboBox1.Text);
         }
 
         private void textEdit1_EditValueChanged(object sender, EventArgs e)
@@ -468,8 +471,9 @@ namespace TelmeRel
 
         private void lblAlarmTime_Paint(object sender, PaintEventArgs e)
         {
-            // The tooltip is assigned whenever the label repaints.
-            ToolTip toolTipAlarmTime = new ToolTip();
+            // The tooltip is assigned whenever the label repaints; it is made once, and disposed
+            // with the form's components.
+            toolTipAlarmTime = toolTipAlarmTime ?? new ToolTip(components);
             toolTipAlarmTime.SetToolTip(lblAlarmTime, ResString.HintToolTipAlarmTime);
         }
 

@@ -60,7 +60,7 @@ namespace TelmeRel
         {
             try
             {
-                System.Diagnostics.Trace.TraceInformation(System.Diagnostics.TraceLevel.Error.ToString(), t.Exception);
+                System.Diagnostics.Trace.TraceInformation(System.Diagnostics.TraceLevel.Error.ToString() + " {0}", t.Exception);
             }
             catch (Exception unknown)
             {
@@ -104,7 +104,7 @@ namespace TelmeRel
         {
             try
             {
-                System.Diagnostics.Trace.TraceInformation(System.Diagnostics.TraceLevel.Error.ToString(), e.ExceptionObject);
+                System.Diagnostics.Trace.TraceInformation(System.Diagnostics.TraceLevel.Error.ToString() + " {0}", e.ExceptionObject);
             }
             catch (Exception unknown)
             {

@@ -20,8 +20,8 @@ namespace TelmeRel
         private static extern bool PlaySound(string pszSound, IntPtr hMod, SoundFlags sf);
 
         /// <summary>
-        /// Flag values of the Win32 PlaySound call; they combine with |, e.g. SND_SYNC | SND_LOOP
-        /// is 0x0008.
+        /// Flag values of the Win32 PlaySound call; they combine with |, e.g. SND_ASYNC | SND_LOOP
+        /// is 0x0009.
         /// </summary>
         [Flags]
         public enum SoundFlags
@@ -53,9 +53,9 @@ namespace TelmeRel
         public static void Alarm(string filename)
         {
             string SoundsFolder = System.IO.Path.Combine(Application.StartupPath + "\\Sounds", filename);
-            // Synchronous and looping flags are requested together, and the calling thread makes
-            // this call directly.
-            bool success = PlaySound(SoundsFolder, IntPtr.Zero, SoundFlags.SND_SYNC | SoundFlags.SND_LOOP);
+            // Looping needs asynchronous play: the call returns at once and the sound loops until
+            // StopAlarm.
+            bool success = PlaySound(SoundsFolder, IntPtr.Zero, SoundFlags.SND_ASYNC | SoundFlags.SND_LOOP);
         }
 
         public static void StopAlarm()
