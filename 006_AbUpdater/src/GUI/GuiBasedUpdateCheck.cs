@@ -176,6 +176,7 @@ namespace AbUpdater.GUI
 					pictureCancel.Show();
 					AcceptButton = null;
 					buttonContinue.Text = messages.MessageContinue;
+					buttonContinue.Enabled = true;
 					groupBoxResult.Show();
 					groupBoxDownload.Hide();
 					progressBar1.Hide();
