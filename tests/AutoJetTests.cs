@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -81,7 +82,7 @@ namespace Tests
                     Started(++starts);
                 }
                 Call(host, "notifyIcon_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
-                Assert.Equal(new[] { "notification", "notification notification", "notification notification", "notification notification", "-d notification notification" }, Started(5));
+                Assert.Equal(new[] { "notification", "notification notification", "-d / notification", "-d notification", "-d notification notification" }, Started(5));
             }
         }
 
@@ -105,7 +106,9 @@ namespace Tests
             using (var host = Start(Keeper()))
             {
                 Get<ToolStripMenuItem>(host, "menuItemAutoJetActive").PerformClick();
-                Assert.NotNull(new ScheduledTasks().OpenTask("AutoJet"));
+                var task = new ScheduledTasks().OpenTask("AutoJet");
+                Assert.Equal(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AutoJet"), task.ApplicationName);
+                Assert.IsType<OnLogonTrigger>(Assert.Single(task.Triggers));
             }
             using (var host = Start(Keeper()))
             {
@@ -126,13 +129,18 @@ namespace Tests
             keeper.settings.DefragmentationOnStartup.StartDelay = 2;
             using (var host = Start(keeper))
             {
+                Get<System.Windows.Forms.Timer>(host, "timerCheckIdleTime").Stop();
                 var idleStart = typeof(HostIcon).GetField("idleStartTime", Private);
                 idleStart.SetValue(host, (long)Environment.TickCount - 20 * 60000);
+                // The user moves the mouse: 20 minutes since the start are no idle time.
+                Cursor.Position = new Point(Cursor.Position.X + 1, Cursor.Position.Y);
                 Call(host, "timerCheckIdleTime_Tick", null, EventArgs.Empty);
-                Started(1);
                 typeof(HostIcon).GetField("lastStart", Private).SetValue(host, DateTime.Now.AddDays(-1));
                 Call(host, "timerCheckForNextDay_Tick", null, EventArgs.Empty);
-                Started(2);
+                Started(1);
+                Assert.Equal(Enumerable.Repeat("-d notification", 2), Started(2));
+                keeper.settings.DefragmentationOnIdle.Minutes = 0;
+                Call(host, "timerCheckIdleTime_Tick", null, EventArgs.Empty);
                 Assert.Equal(Enumerable.Repeat("-d notification", 3), Started(3));
 
                 var drives = Drive.driveList;

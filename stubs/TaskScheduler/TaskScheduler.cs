@@ -141,5 +141,8 @@ namespace TaskScheduler
         {
             return Delete(name);
         }
+
+        /// <summary>Lets go of the store; nothing is held here.</summary>
+        public void Dispose() { }
     }
 }

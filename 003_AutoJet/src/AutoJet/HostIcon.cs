@@ -11,6 +11,7 @@ using JetDrive.Helper;
 using AbCommons;
 using System.IO;
 using System.Diagnostics;
+using System.Runtime.InteropServices;
 using JetDrive.Commons;
 
 namespace AutoJet {
@@ -37,6 +38,13 @@ namespace AutoJet {
         private System.Windows.Forms.ToolStripMenuItem menuItemAutoJetActive;
 
         private long idleStartTime = 0;
+        [StructLayout(LayoutKind.Sequential)]
+        private struct LASTINPUTINFO {
+            public uint cbSize;
+            public uint dwTime;
+        }
+        [DllImport("user32.dll")]
+        private static extern bool GetLastInputInfo(ref LASTINPUTINFO plii);
         private DateTime lastStart;
         private SettingsKeeper sk;
         private LanguageInfo language;
@@ -324,7 +332,7 @@ namespace AutoJet {
 
             updateStrings();
 
-            // The idle period is counted from construction, not from the user's real inactivity.
+            // The idle period is counted from construction or from the user's last input, whichever is later.
             idleStartTime = System.Environment.TickCount;
             lastStart = DateTime.Now;
             notifyIcon.Icon = Resources.Automatic_Options;
@@ -416,10 +424,15 @@ namespace AutoJet {
         }
 
         private void timerCheckIdleTime_Tick(object sender, System.EventArgs e) {
-            // Elapsed ticks are compared against the idle setting in milliseconds, e.g. 20 minutes
-            // gives 20 * 60000 = 1200000 ms; the start point is reset before launching so the next
-            // run waits a full period again.
-            if (System.Environment.TickCount - idleStartTime >= sk.settings.DefragmentationOnIdle.Minutes * 60000) {
+            // Elapsed ticks since the user's last input (or the last launch, if later) are compared
+            // against the idle setting in milliseconds, e.g. 20 minutes gives 20 * 60000 = 1200000 ms;
+            // the start point is reset before launching so the next run waits a full period again.
+            // The ticks are subtracted as int, which stays right when TickCount wraps.
+            LASTINPUTINFO lastInput = new LASTINPUTINFO();
+            lastInput.cbSize = (uint)Marshal.SizeOf(lastInput);
+            if (GetLastInputInfo(ref lastInput) && unchecked((int)lastInput.dwTime - (int)idleStartTime) > 0)
+                idleStartTime = (int)lastInput.dwTime;
+            if (unchecked(System.Environment.TickCount - (int)idleStartTime) >= sk.settings.DefragmentationOnIdle.Minutes * 60000) {
                 idleStartTime = System.Environment.TickCount;
                 DefragmentManually(sender, e);
             }
@@ -442,9 +455,9 @@ namespace AutoJet {
                 // depends on the process being started from its install folder.
                 ProcessStartInfo psi = new ProcessStartInfo(Directory.GetCurrentDirectory() + "\\jetdrive.exe", arguments + " notification");
                 psi.WindowStyle = ProcessWindowStyle.Hidden;
-                Process p = Process.Start(psi);
+                using (Process p = Process.Start(psi)) { }
             } else {
-                Process.Start(Directory.GetCurrentDirectory() + "\\jetdrive.exe", arguments + " notification");
+                using (Process.Start(Directory.GetCurrentDirectory() + "\\jetdrive.exe", arguments + " notification")) { }
             }
         }
 
@@ -460,12 +473,13 @@ namespace AutoJet {
 
         private void menuItemDefragSystem_Click(object sender, EventArgs e) {
             menuItemDefragSystem.Checked = !menuItemDefragSystem.Checked;
-            StartJetDrive("notification");
+            // The system drive is the root of the system folder (the root folder under Mono, which has none).
+            StartJetDrive(" -d " + Path.GetPathRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar));
         }
 
         private void menuItemDefragAll_Click(object sender, EventArgs e) {
             menuItemDefragAll.Checked = !menuItemDefragAll.Checked;
-            StartJetDrive("notification");
+            DefragmentManually(sender, e);
         }
 
         private void menuItemOpenJetDrive_Click(object sender, EventArgs e) {

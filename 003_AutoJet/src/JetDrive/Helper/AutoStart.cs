@@ -18,6 +18,8 @@ namespace JetDrive.Helper {
                     // delete taskplanner method
                     if (st != null) {
                         st.DeleteTask(t.Name);
+                        t.Close();
+                        st.Dispose();
                         st = null;
                         t = null;           // should be enough, to call the garbage collector
                     }
@@ -28,6 +30,10 @@ namespace JetDrive.Helper {
                     // The task is created under the bare name given to the constructor, not the
                     // combined path.
                     t = st.CreateTask(name, out g);
+                    // It starts the application whenever a user logs on.
+                    t.ApplicationName = applicationName;
+                    t.Triggers.Add(new OnLogonTrigger());
+                    t.Save();
                 }
             }
         }
@@ -55,7 +61,7 @@ namespace JetDrive.Helper {
         /// <param name="name">Name of the application</param>
         public AutoStart(string name) {
             this.name = name;
-            applicationName = name;
+            applicationName = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name);
         }
 
         /// <summary>
