@@ -115,18 +115,23 @@ namespace Tests
         [Fact]
         public void LogOnTasksAreWrittenWithTheProgramTheWakeSoundAndTheBatteryChoice()
         {
-            ApplicationSettings.Instance.ChoosenSound = "Bell.wav";
-            form.Dispose();
-            Open();
-            Click("btnWelcomeNext");
-            Get<RadioGroup>("radioEvents").SelectedIndex = 0;
-            Get<CheckEdit>("checkStartOnBatteries").Checked = true;
-            Click("btnFirstNext");
+            // A stored sound that is not listed falls back to the third one.
+            foreach (var sound in new[] { "NoSuch.wav", "Bell.wav" })
+            {
+                store.Delete(Constants.SchedulerTaskName);
+                ApplicationSettings.Instance.ChoosenSound = sound;
+                form.Dispose();
+                Open();
+                Click("btnWelcomeNext");
+                Get<RadioGroup>("radioEvents").SelectedIndex = 0;
+                Get<CheckEdit>("checkStartOnBatteries").Checked = true;
+                Click("btnFirstNext");
+                Assert.Equal(sound == "Bell.wav" ? "-i 2" : "-i 3", Written.Parameters);
+            }
 
             var task = Written;
             Assert.IsType<OnLogonTrigger>(task.Triggers.Single());
             Assert.Equal(Application.ExecutablePath, task.ApplicationName);
-            Assert.Equal("-i 2", task.Parameters);
             Assert.Equal(TaskFlags.Hidden | TaskFlags.RunOnlyIfLoggedOn, task.Flags);
 
             Click("btnTimeplan1Back");
@@ -135,18 +140,6 @@ namespace Tests
             Assert.Equal("tabFinish", Page);
             Assert.IsType<OnLogonTrigger>(Written.Triggers.Single());
             Assert.Equal(TaskFlags.Hidden | TaskFlags.RunOnlyIfLoggedOn | TaskFlags.DontStartIfOnBatteries, Written.Flags);
-        }
-
-        [Fact]
-        public void AStoredSoundThatIsNotListedFallsBackToTheThirdSound()
-        {
-            ApplicationSettings.Instance.ChoosenSound = "NoSuch.wav";
-            form.Dispose();
-            Open();
-            Click("btnWelcomeNext");
-            Get<RadioGroup>("radioEvents").SelectedIndex = 0;
-            Click("btnFirstNext");
-            Assert.Equal("-i 3", Written.Parameters);
         }
 
         [Fact]
