@@ -273,7 +273,7 @@ namespace AutoJet {
             this.menuItemAutoJetActive.CheckState = System.Windows.Forms.CheckState.Checked;
             this.menuItemAutoJetActive.Name = "menuItemAutoJetActive";
             resources.ApplyResources(this.menuItemAutoJetActive, "menuItemAutoJetActive");
-            this.menuItemAutoJetActive.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.menuItemAutoJetActive.Click += new System.EventHandler(this.menuItemAutoJetActive_Click);
             // 
             // toolStripSeparator3
             // 
@@ -323,7 +323,7 @@ namespace AutoJet {
         }
         #endregion
 
-        #region Constrcutor
+        #region Constructor
         public HostIcon(SettingsKeeper sk, LanguageInfo language, bool showTooltip) : base() {
             this.sk = sk;
             this.language = language;
@@ -455,7 +455,7 @@ namespace AutoJet {
                 // depends on the process being started from its install folder.
                 ProcessStartInfo psi = new ProcessStartInfo(Directory.GetCurrentDirectory() + "\\jetdrive.exe", arguments + " notification");
                 psi.WindowStyle = ProcessWindowStyle.Hidden;
-                using (Process p = Process.Start(psi)) { }
+                using (Process.Start(psi)) { }
             } else {
                 using (Process.Start(Directory.GetCurrentDirectory() + "\\jetdrive.exe", arguments + " notification")) { }
             }
@@ -494,7 +494,7 @@ namespace AutoJet {
         /// Flips the stored autostart flag, applies it, then saves; the menu check mark is toggled
         /// separately by CheckOnClick.
         /// </summary>
-        private void toolStripMenuItem1_Click(object sender, EventArgs e) {
+        private void menuItemAutoJetActive_Click(object sender, EventArgs e) {
             sk.keepAlive.Autostart = !sk.keepAlive.Autostart;
             sk.keepAlive.UpdateAutostart();
             sk.Save();

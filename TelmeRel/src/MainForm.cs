@@ -38,7 +38,7 @@ namespace TelmeRel
         /// Last program path accepted in btnOpenFile_Click; it is put back into textEditProgram
         /// when that dialog is cancelled and is null until a first pick.
         /// </summary>
-        private string oldWebsite;
+        private string oldProgram;
         private ToolTip toolTipAlarmTime;
 
 
@@ -93,11 +93,11 @@ namespace TelmeRel
         }
 
         /// <summary>
-        /// Same as FillBeveragesList for the pizza presets, taken from Pizza.GetBeverages.
+        /// Same as FillBeveragesList for the pizza presets, taken from Pizza.GetPizzas.
         /// </summary>
         void FillPizzaList()
         {
-            foreach (var pizza in Pizza.GetBeverages())
+            foreach (var pizza in Pizza.GetPizzas())
             {
                 {
                     comboBoxPizza.Items.Add(pizza);
@@ -114,11 +114,11 @@ namespace TelmeRel
 
         public static void StartTelmeRelExe()
         {
-            StartTelmeRel softwareAds = new StartTelmeRel();
+            StartTelmeRel startTelmeRel = new StartTelmeRel();
             // Strips "Launcher.exe" from this executable's file name and appends ".exe", so a
             // launcher named "FooLauncher.exe" starts "Foo.exe".
             var exeName = System.IO.Path.GetFileName(Application.ExecutablePath).Replace("Launcher.exe", "");
-            softwareAds.StartPumpOrProgram(exeName + ".exe");
+            startTelmeRel.StartPumpOrProgram(exeName + ".exe");
         }
 
         public static void RunUpdateComponent()
@@ -553,13 +553,13 @@ namespace TelmeRel
             {
                 textEditProgram.Text = openFileDialog.FileName;
 
-                oldWebsite = openFileDialog.FileName;
+                oldProgram = openFileDialog.FileName;
             }
             else
             {
                 // Cancelling restores the last accepted program, overwriting anything typed into
                 // the box since then.
-                textEditProgram.Text = oldWebsite;
+                textEditProgram.Text = oldProgram;
 
             }
         }

@@ -44,10 +44,10 @@ namespace TelmeRel
         private static void Run(string[] args)
         {
             //Use only one CPU if process is running on multiple CPUS:
-            System.Diagnostics.Process poga = System.Diagnostics.Process.GetCurrentProcess();
+            System.Diagnostics.Process currentProcess = System.Diagnostics.Process.GetCurrentProcess();
 
             if (Environment.ProcessorCount > 1)
-                poga.ProcessorAffinity = (IntPtr)1; //use only the first CPU
+                currentProcess.ProcessorAffinity = (IntPtr)1; //use only the first CPU
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);

@@ -46,16 +46,16 @@ namespace TelmeRel
         {
             // The name is appended to StartupPath\Sounds\, so callers pass a name relative to that
             // folder.
-            string SoundsFolder = Application.StartupPath + "\\Sounds\\" + filename;
-            bool success = PlaySound(SoundsFolder, IntPtr.Zero, SoundFlags.SND_ASYNC);
+            string soundFile = Application.StartupPath + "\\Sounds\\" + filename;
+            PlaySound(soundFile, IntPtr.Zero, SoundFlags.SND_ASYNC);
         }
 
         public static void Alarm(string filename)
         {
-            string SoundsFolder = System.IO.Path.Combine(Application.StartupPath + "\\Sounds", filename);
+            string soundFile = System.IO.Path.Combine(Application.StartupPath + "\\Sounds", filename);
             // Looping needs asynchronous play: the call returns at once and the sound loops until
             // StopAlarm.
-            bool success = PlaySound(SoundsFolder, IntPtr.Zero, SoundFlags.SND_ASYNC | SoundFlags.SND_LOOP);
+            PlaySound(soundFile, IntPtr.Zero, SoundFlags.SND_ASYNC | SoundFlags.SND_LOOP);
         }
 
         public static void StopAlarm()

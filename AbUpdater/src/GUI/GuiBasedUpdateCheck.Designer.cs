@@ -169,7 +169,7 @@ namespace AbUpdater.GUI
 			this.buttonContinue.Name = "buttonContinue";
 			this.buttonContinue.Size = new System.Drawing.Size(88, 26);
 			this.buttonContinue.Text = "Continue";
-			this.buttonContinue.Click += new System.EventHandler(this.button1_Click);
+			this.buttonContinue.Click += new System.EventHandler(this.buttonContinue_Click);
 			// 
 			// timer1
 			// 

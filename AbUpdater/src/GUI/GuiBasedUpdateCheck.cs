@@ -191,7 +191,7 @@ namespace AbUpdater.GUI
 		#endregion
 
 		#region GUI events
-		private void button1_Click(object sender, EventArgs e)
+		private void buttonContinue_Click(object sender, EventArgs e)
 		{
 			Close();
 		}
@@ -219,9 +219,9 @@ namespace AbUpdater.GUI
 			// Program UPDATE
 			if (uc.IsUpdateServiceAvailable() && uc.HasMajorUpdate())
 			{
-				WebAddress addresss = uc.PerformMajorUpdate();
-				if (addresss != null)
-					website = addresss.Url;
+				WebAddress address = uc.PerformMajorUpdate();
+				if (address != null)
+					website = address.Url;
 			}
 
 			if (website != null)

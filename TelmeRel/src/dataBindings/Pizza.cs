@@ -1,5 +1,5 @@
 /*
- * Preset pizza baking times. GetBeverages builds a new list on every call, pairing a localized
+ * Preset pizza baking times. GetPizzas builds a new list on every call, pairing a localized
  * label with a duration in seconds. MainForm fills comboBoxPizza from that list, and on a
  * selection passes the item's text to GetTime, which finds the matching entry and returns its
  * duration in whole minutes.
@@ -29,7 +29,7 @@ namespace TelmeRel.dataBindings
         /// List order is display order in comboBoxPizza; the entries run from 240 to 3000 seconds,
         /// i.e. 4 to 50 minutes.
         /// </summary>
-        public static List<Pizza> GetBeverages()
+        public static List<Pizza> GetPizzas()
         {
             return
                     new List<Pizza>
@@ -68,11 +68,11 @@ namespace TelmeRel.dataBindings
         /// </summary>
         public static int GetTime(string text)
         {
-            foreach (var be in GetBeverages())
+            foreach (var pizza in GetPizzas())
             {
-                if (be.Name.Equals(text))
+                if (pizza.Name.Equals(text))
                 {
-                    return be.Seconds / 60;
+                    return pizza.Seconds / 60;
                 }
             }
 
