@@ -218,27 +218,27 @@ namespace TelmeRel
             // barBtn5min
             // 
             this.barBtn5min.Caption = "5 min";
-            this.barBtn5min.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem2_ItemClick);
+            this.barBtn5min.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtn5min_ItemClick);
             // 
             // barBtn10
             // 
             this.barBtn10.Caption = "10 min";
-            this.barBtn10.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem3_ItemClick);
+            this.barBtn10.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtn10_ItemClick);
             // 
             // barBtn30
             // 
             this.barBtn30.Caption = "30 min";
-            this.barBtn30.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem4_ItemClick);
+            this.barBtn30.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtn30_ItemClick);
             // 
             // barBtn1Hour
             // 
             this.barBtn1Hour.Caption = "1 h";
-            this.barBtn1Hour.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem5_ItemClick);
+            this.barBtn1Hour.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtn1Hour_ItemClick);
             // 
             // barBtn2Hours
             // 
             this.barBtn2Hours.Caption = "2 h";
-            this.barBtn2Hours.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem1_ItemClick);
+            this.barBtn2Hours.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtn2Hours_ItemClick);
             // 
             // lblMusic1
             // 

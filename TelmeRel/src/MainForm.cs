@@ -310,27 +310,27 @@ namespace TelmeRel
         /// The quick-offset items each pass a fixed span to AddTime: 1 h here, then 10 min, 5 min,
         /// 30 min and 2 h below.
         /// </summary>
-        private void barButtonItem5_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barBtn1Hour_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             AddTime(new TimeSpan(1, 0, 0));
         }
 
-        private void barButtonItem3_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barBtn10_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             AddTime(new TimeSpan(0, 10, 0));
         }
 
-        private void barButtonItem2_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barBtn5min_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             AddTime(new TimeSpan(0, 5, 0));
         }
 
-        private void barButtonItem4_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barBtn30_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             AddTime(new TimeSpan(0, 30, 0));
         }
 
-        private void barButtonItem1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barBtn2Hours_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             AddTime(new TimeSpan(2, 0, 0));
         }
